@@ -1,0 +1,44 @@
+using System;
+using System.Windows;
+using System.Windows.Media;
+using MvvmTools.Core;
+
+namespace MvvmTools.WPF
+{
+    public class ValueProvider : ValueProviderBase
+    {
+        protected override object GetContext() =>
+            (this.UIElement as FrameworkElement ?? throw new InvalidOperationException("Must be used on FrameworkElement")).DataContext;
+
+        protected override object GetElement(string name) =>
+            this.FindByName(name, (this.UIElement as FrameworkElement ?? throw new InvalidOperationException("Must be used on FrameworkElement")));
+
+        /// <summary>
+        /// Climbs ancestors until some name scope resolves the name.
+        /// </summary>
+        object FindByName(string name, FrameworkElement element)
+        {
+            if (element == null) return null;
+            object oname = element.FindName(name);
+            if (oname != null) return oname;
+            // Only the first parent kind present is followed; an element with a logical parent
+            // never has its templated or visual parent searched.
+            if (element.Parent is FrameworkElement fParent)
+                return this.FindByName(name, fParent);
+
+            if (element.TemplatedParent is FrameworkElement fTParent)
+                return this.FindByName(name, fTParent);
+
+            if (VisualTreeHelper.GetParent(element) is FrameworkElement pParent)
+                return this.FindByName(name, pParent);
+
+            return null;
+        }
+
+        /// <summary>
+        /// FindResource throws when the name is not found, whereas element lookup returns null.
+        /// </summary>
+        protected override object GetResource(string name) =>
+            (this.UIElement as FrameworkElement ?? throw new InvalidOperationException("Must be used on FrameworkElement")).FindResource(name);
+    }
+}
