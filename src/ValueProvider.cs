@@ -19,18 +19,18 @@ namespace MvvmTools.WPF
         object FindByName(string name, FrameworkElement element)
         {
             if (element == null) return null;
-            object oname = element.FindName(name);
-            if (oname != null) return oname;
+            object found = element.FindName(name);
+            if (found != null) return found;
             // Only the first parent kind present is followed; an element with a logical parent
             // never has its templated or visual parent searched.
-            if (element.Parent is FrameworkElement fParent)
-                return this.FindByName(name, fParent);
+            if (element.Parent is FrameworkElement parent)
+                return this.FindByName(name, parent);
 
-            if (element.TemplatedParent is FrameworkElement fTParent)
-                return this.FindByName(name, fTParent);
+            if (element.TemplatedParent is FrameworkElement templatedParent)
+                return this.FindByName(name, templatedParent);
 
-            if (VisualTreeHelper.GetParent(element) is FrameworkElement pParent)
-                return this.FindByName(name, pParent);
+            if (VisualTreeHelper.GetParent(element) is FrameworkElement visualParent)
+                return this.FindByName(name, visualParent);
 
             return null;
         }
